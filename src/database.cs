@@ -87,11 +87,12 @@ namespace race
 
         #region 插入、修改、删除
 
-        public static bool ExecuteNonQuery(string sqlstr)
+        public static bool ExecuteNonQuery(string sqlstr, params OdbcParameter[] parameters)
         {
             try
             {
                 db.CommandText = sqlstr;
+                db.Parameters.AddRange(parameters);
                 // Enlists the statement in the transaction from Transaction(); while tan is null
                 // the statement runs without one.
                 db.Transaction = tan;
@@ -102,6 +103,11 @@ namespace race
             {
                 MessageBox.Show(ex.Message + "  ", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
+            }
+            finally
+            {
+                // The command is shared, so its parameters must not reach the next statement.
+                db.Parameters.Clear();
             }
         }
 

@@ -228,6 +228,7 @@ namespace race
             {
                 // Setting DialogResult closes a modal form, with the clicked node left selected
                 // for the caller.
+                treeView1.SelectedNode = e.Node;
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
 
             }

@@ -1,0 +1,57 @@
+using System;
+using System.Data.Odbc;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace race.Tests
+{
+    /// <summary>Drives the program's forms as a user would, and opens its database once.</summary>
+    static class Ui
+    {
+        static Ui()
+        {
+            Assert.True(database.Open());
+        }
+
+        public static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+            Assert.True(done());
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Form form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>The NameTable rows as "Name:bibcount", in the table's order.</summary>
+        public static string Events()
+        {
+            string rows = "";
+            OdbcDataReader dr = database.Datareader("select Name, bibcount from NameTable order by id");
+            while (dr.Read())
+            {
+                rows += dr["Name"] + ":" + dr["bibcount"] + " ";
+            }
+            dr.Dispose();
+            return rows.Trim();
+        }
+
+        public static void ClearEvents()
+        {
+            Assert.True(database.ExecuteNonQuery("delete from NameTable"));
+        }
+    }
+}
