@@ -383,16 +383,14 @@ namespace race
         public static bool connect_reader()
         {
             System.Threading.Thread trd;
-            // A second call made during a connection returns true at once without waiting. The
-            // flag is set before the reader-2 check, so that early return leaves connecting stuck
-            // at true.
+            // A second call made during a connection returns true at once without waiting.
             if (connecting)
                 return true;
-            connecting = true;
             // A reader-2 handle counts as fully connected, so nothing is redone. The return value
             // also reports only reader 2.
             if (frmcomportindex2 != -1)
                 return true;
+            connecting = true;
 
             Cursor.Current = Cursors.WaitCursor;
             getreadinfo();

@@ -9,5 +9,13 @@ namespace race
         {
             InitializeComponent();
         }
+
+        public override void Refresh()
+        {
+            base.Refresh();
+            // Mono draws a window only from its own messages, and DL6950Class sleeps on this
+            // window's thread after a Refresh, so they are handled here as Windows would.
+            Application.DoEvents();
+        }
     }
 }

@@ -26,6 +26,29 @@ namespace race.Tests
             Assert.True(done());
         }
 
+        /// <summary>Runs the action, closing each message box it shows; returns how many it showed.</summary>
+        public static int MessageBoxes(Action action)
+        {
+            int shown = 0;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        shown++;
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return shown;
+        }
+
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
