@@ -25,6 +25,12 @@ namespace race.Tests
             database.SaveToini("setup", "DevicesModel", model);
         }
 
+        static void CloseReaders(string model)
+        {
+            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex1, model));
+            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, model));
+        }
+
         [Theory]
         [InlineData("DL6940")]
         [InlineData("DL6950")]
@@ -59,8 +65,7 @@ namespace race.Tests
             Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, "DL6950"));
             Assert.True(DL6950Class.connect_reader());
             Assert.NotEqual(-1, DL6950Class.frmcomportindex2);
-            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex1, "DL6950"));
-            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, "DL6950"));
+            CloseReaders("DL6950");
         }
 
         [Fact]
@@ -101,8 +106,7 @@ namespace race.Tests
             Tags();
             Assert.Equal(1, Ui.MessageBoxes(() => Ui.Click(dialog, "button2")));
             dialog.Close();
-            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex1, "DL6940"));
-            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, "DL6940"));
+            CloseReaders("DL6940");
         }
 
         [Fact]

@@ -3,8 +3,6 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace race.Tests
 {
     /// <summary>Drives the program's forms as a user would, and opens its database once.</summary>
