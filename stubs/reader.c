@@ -75,12 +75,10 @@ int Inventory_G2(byte *comadr,
                  int handle)
 {
     const char *name = getenv("READER_TAGS");
-    FILE *f = name ? fopen(name, "r") : NULL;
+    FILE *f;
     char line[1024];
-    if (!known(handle)) {
-        if (f) fclose(f);
-        return FAILED;
-    }
+    if (!known(handle)) return FAILED;
+    f = name ? fopen(name, "r") : NULL;
     *cardnum = *totallen = 0;
     *ant = antenna[handle];
     while (f && *totallen + 258 <= BUFFER && fgets(line, sizeof line, f)) {

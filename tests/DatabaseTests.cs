@@ -1,4 +1,3 @@
-using System.Data.Odbc;
 using Xunit;
 
 namespace race.Tests
@@ -10,14 +9,12 @@ namespace race.Tests
         {
             Ui.ClearEvents();
             Assert.True(database.Transaction());
-            Assert.True(database.ExecuteNonQuery("insert into NameTable (Name, bibcount) values (?, ?)",
-                new OdbcParameter("Name", "Dropped"), new OdbcParameter("bibcount", 1)));
+            Ui.AddEvent("Dropped", 1);
             Assert.True(database.Rollback());
             Assert.Equal("", Ui.Events());
 
             Assert.True(database.Transaction());
-            Assert.True(database.ExecuteNonQuery("insert into NameTable (Name, bibcount) values (?, ?)",
-                new OdbcParameter("Name", "Kept"), new OdbcParameter("bibcount", 2)));
+            Ui.AddEvent("Kept", 2);
             Assert.True(database.Commit());
             Assert.Equal("Kept:2", Ui.Events());
         }

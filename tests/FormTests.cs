@@ -1,4 +1,3 @@
-using System.Data.Odbc;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,8 +11,7 @@ namespace race.Tests
             Ui.ClearEvents();
             foreach (string name in new[] { "Zeta run", "alpha marathon", "Beta 10k" })
             {
-                Assert.True(database.ExecuteNonQuery("insert into NameTable (Name, bibcount) values (?, ?)",
-                    new OdbcParameter("Name", name), new OdbcParameter("bibcount", 5)));
+                Ui.AddEvent(name, 5);
             }
             frmselevents events = new frmselevents("0,0,1024,768");
             events.Show();

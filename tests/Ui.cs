@@ -70,6 +70,12 @@ namespace race.Tests
             return rows.Trim();
         }
 
+        public static void AddEvent(string name, int bibcount)
+        {
+            Assert.True(database.ExecuteNonQuery("insert into NameTable (Name, bibcount) values (?, ?)",
+                new OdbcParameter("Name", name), new OdbcParameter("bibcount", bibcount)));
+        }
+
         public static void ClearEvents()
         {
             Assert.True(database.ExecuteNonQuery("delete from NameTable"));
