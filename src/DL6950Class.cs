@@ -235,10 +235,10 @@ namespace race
             }
             fOpenComIndex = frmcomportindex;
 
-            // 0x35 and 0x30 are handled as "port already open". In that case the handle and
+            // 0x35 is handled as "port already open". In that case the handle and
             // address already stored for reader 1, or else reader 2, are reused, and 2 is returned
             // so Connect skips setting the antennas again.
-            if ((openresult == 0x35) || (openresult == 0x30))
+            if (openresult == 0x35)
             {
             
                 if (frmcomportindex1 != -1)
@@ -386,8 +386,7 @@ namespace race
             // A second call made during a connection returns true at once without waiting.
             if (connecting)
                 return true;
-            // A reader-2 handle counts as fully connected, so nothing is redone. The return value
-            // also reports only reader 2.
+            // A reader-2 handle counts as fully connected, so nothing is redone.
             if (frmcomportindex2 != -1)
                 return true;
             connecting = true;
@@ -407,7 +406,7 @@ namespace race
             connecting = false;
             Cursor.Current = Cursors.Default;
 
-            return (frmcomportindex2!=-1);
+            return (frmcomportindex1!=-1) || (frmcomportindex2!=-1);
         }
         /// <summary>
         /// Each setting overrides its default only when the ini value is non-empty. Antenna values
@@ -523,8 +522,9 @@ namespace race
                 }
             
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

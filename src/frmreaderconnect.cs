@@ -321,8 +321,8 @@ namespace race
             // interval.
             timer1.Stop();
             // Each tick slides the form down by a twentieth of the height gap. With pHeight 600
-            // and a form height of 420, it moves 9 px per tick.
-            this.Top = this.Top + (pHeight - this.Size.Height) / step;
+            // and a form height of 420, it moves 9 px per tick; it moves at least 1 px.
+            this.Top = this.Top + Math.Max(1, (pHeight - this.Size.Height) / step);
 
             // It stops once the form is more than half the gap below ptop, which is about
             // vertically centred. In the example that is past 90 px, and opacity is then forced to

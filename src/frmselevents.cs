@@ -48,9 +48,9 @@ namespace race
             // this step finishes.
             timer1.Stop();
             // Each tick moves the window by a 1/step share of the free height, for example (416
-            // from a 600-pixel area gives 184/20) = 9 px. If the window is taller than the area,
-            // the step is negative and it moves up, so the stop test below never passes.
-            this.Top = this.Top + (pHeight - this.Size.Height) / step;
+            // from a 600-pixel area gives 184/20) = 9 px, and by at least 1 px, so a window that
+            // nearly fills the area still reaches the stop test below.
+            this.Top = this.Top + Math.Max(1, (pHeight - this.Size.Height) / step);
             // The slide stops once the window passes the vertical midpoint. Only then is it made
             // fully opaque and the list loaded.
             if (this.Top - ptop > (pHeight - this.Size.Height) / 2)
@@ -249,6 +249,7 @@ namespace race
             {
                 refershow();
             }
+            frm.Dispose();
 
         }
 

@@ -1,7 +1,8 @@
 /* Stand-in for the reader makers' libraries DL6940CSharp.dll and DL6950CSharp.dll (built as
-   libDL6940CSharp.so and, with -DDL6950, libDL6950CSharp.so): no device is reached. A handle
-   keeps its antenna mask; Inventory_G2 reports the tags listed in the file that READER_TAGS names,
-   one EPC in hex a line, laid out as DL6950Class.Inventory reads them. */
+   libDL6940CSharp.so and, with -DDL6950, libDL6950CSharp.so): no device is reached, and a port
+   outside 1-65535 fails as a reader that does not answer. A handle keeps its antenna mask;
+   Inventory_G2 reports the tags listed in the file that READER_TAGS names, one EPC in hex a line,
+   laid out as DL6950Class.Inventory reads them. */
 #include <ctype.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -28,6 +29,7 @@ static int known(int handle)
 
 int OpenNetPort(int port, const char *ip, byte *comadr, int *handle)
 {
+    if (port <= 0 || port > 65535) return FAILED;
     for (int i = 1; i < HANDLES; i++)
         if (!opened[i]) {
             opened[i] = 1;

@@ -19,6 +19,12 @@ namespace race.Tests
             Assert.Equal(new[] { "alpha marathon", "Beta 10k", "Zeta run" },
                 new[] { events.treeView1.Nodes[0].Text, events.treeView1.Nodes[1].Text, events.treeView1.Nodes[2].Text });
             events.Close();
+
+            // An area only 10 px taller than the list still lets it slide in and load.
+            events = new frmselevents("0,0,1024," + (events.Height + 10));
+            events.Show();
+            Ui.Pump(() => events.treeView1.Nodes.Count == 3);
+            events.Close();
         }
 
         [Fact]
@@ -63,8 +69,9 @@ namespace race.Tests
             Ui.Click(dialog, "button3");
             dialog.Close();
 
-            dialog = new frmreaderconnect("0,0,1024,768");
+            dialog = new frmreaderconnect("0,0,1024," + (dialog.Height + 10));
             dialog.Show();
+            Ui.Pump(() => dialog.Top > 5);
             Assert.Equal("127.0.0.1", Ui.Find<ComboBox>(dialog, "ip1").Text);
             Assert.Equal("27099", Ui.Find<TextBox>(dialog, "port2").Text);
             Assert.Equal("0A", Ui.Find<TextBox>(dialog, "addr2").Text);

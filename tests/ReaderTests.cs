@@ -61,11 +61,26 @@ namespace race.Tests
         {
             SaveReaders("DL6950");
             Assert.True(DL6950Class.connect_reader());
+            Ui.ConnectionWindowDone();
             Assert.True(DL6950Class.connect_reader());
             Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, "DL6950"));
             Assert.True(DL6950Class.connect_reader());
+            Ui.ConnectionWindowDone();
             Assert.NotEqual(-1, DL6950Class.frmcomportindex2);
             CloseReaders("DL6950");
+        }
+
+        [Fact]
+        public void ConnectReaderSucceedsWithReader1WhenReader2DoesNotAnswer()
+        {
+            SaveReaders("DL6940");
+            database.SaveToini("setup", "port2", "0");
+            Assert.Equal(1, Ui.MessageBoxes(() => Assert.True(DL6950Class.connect_reader())));
+            Ui.ConnectionWindowDone();
+            Assert.NotEqual(-1, DL6950Class.frmcomportindex1);
+            Assert.Equal(-1, DL6950Class.frmcomportindex2);
+            Assert.True(DL6950Class.CloseNet(ref DL6950Class.frmcomportindex1, "DL6940"));
+            SaveReaders("DL6940");
         }
 
         [Fact]
@@ -101,6 +116,7 @@ namespace race.Tests
             frmreaderconnect dialog = new frmreaderconnect("0,0,1024,768");
             dialog.Show();
             Assert.Equal(0, Ui.MessageBoxes(() => Ui.Click(dialog, "button2")));
+            Ui.ConnectionWindowDone();
             Assert.Equal("E200001111", Ui.Find<TextBox>(dialog, "startTag").Text);
 
             Tags();

@@ -24,6 +24,24 @@ namespace race.Tests
             Assert.True(done());
         }
 
+        /// <summary>
+        /// Waits, drawing nothing, until the connection window has come and gone: it has a thread
+        /// of its own, and drawing on two threads at once can corrupt Mono's memory.
+        /// </summary>
+        public static void ConnectionWindowDone()
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (Application.OpenForms["frmconnect"] == null && DateTime.Now < end)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            while (Application.OpenForms["frmconnect"] != null && DateTime.Now < end)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(DateTime.Now < end);
+        }
+
         /// <summary>Runs the action, closing each message box it shows; returns how many it showed.</summary>
         public static int MessageBoxes(Action action)
         {
