@@ -17,5 +17,16 @@ namespace race
             // window's thread after a Refresh, so they are handled here as Windows would.
             Application.DoEvents();
         }
+
+        protected override void WndProc(ref Message m)
+        {
+            // Mono will not close a form, as Close asks, while another form is modal; Windows will.
+            if (m.Msg == 0x10)
+            {
+                Dispose();
+                return;
+            }
+            base.WndProc(ref m);
+        }
     }
 }
