@@ -179,7 +179,7 @@ namespace race
             this.OpenNetPort2.Tag = "0";
             this.OpenNetPort2.Text = "Connect";
             this.OpenNetPort2.UseVisualStyleBackColor = true;
-            this.OpenNetPort2.Click += new System.EventHandler(this.OpenNetPort12_Click);
+            this.OpenNetPort2.Click += new System.EventHandler(this.OpenNetPort2_Click);
             // 
             // panel2
             // 

@@ -69,7 +69,7 @@ namespace race
             this.Cursor = Cursors.Default;
         }
 
-        private void OpenNetPort12_Click(object sender, EventArgs e)
+        private void OpenNetPort2_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
 
