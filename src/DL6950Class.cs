@@ -160,7 +160,7 @@ namespace race
             // gives {0x12, 0xAB}, while an odd trailing digit makes Substring throw.
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
         private static string ByteArrayToHexString(byte[] data)
@@ -627,7 +627,7 @@ namespace race
                     if (typename == "DL6940")
                     {
 
-                        Array.Copy(EPC6940, (Array)daw, Totallen);
+                        Array.Copy(EPC6940, daw, Totallen);
 
                         string temps = ByteArrayToHexString(daw);
                         // antstr holds Ant as a 4-digit binary string, one digit per antenna. For
@@ -653,7 +653,7 @@ namespace race
                     }
                     else
                     {
-                        Array.Copy(EPC6950, (Array)daw, Totallen);
+                        Array.Copy(EPC6950, daw, Totallen);
                         string temps = ByteArrayToHexString(daw);
                         antstr = Convert.ToString(Ant, 2).PadLeft(4, '0');
                         for (int CardIndex = 0; CardIndex < CardNum; CardIndex++)

@@ -175,10 +175,8 @@ namespace race
         //写数据到ini文件，Section为字段名，Key为变量，Value为变量值
         public static void SaveToini(string Section, string Key, string Value)
         {
-            string Value1;
-            Value1 = Tobyte(Value);
             string inipath = Application.StartupPath + "\\config.ini";
-            WritePrivateProfileString(Section, Key, Value1, inipath);
+            WritePrivateProfileString(Section, Key, Tobyte(Value), inipath);
         }
 
         //从ini文件读取数据，Section为字段名，Key为变量
@@ -189,11 +187,8 @@ namespace race
             StringBuilder temp = new StringBuilder(8000);
             // Returns at most 7999 characters. A missing key yields the empty default, which
             // decodes to an empty string.
-            int i = GetPrivateProfileString(Section, Key, "", temp, 8000, inipath);
-            string Value1;
-            Value1 = temp.ToString();
-            Value1 = Tostring(Value1);
-            return Value1;
+            GetPrivateProfileString(Section, Key, "", temp, 8000, inipath);
+            return Tostring(temp.ToString());
 
         }
 
@@ -233,7 +228,7 @@ namespace race
                 {
                     // An odd-length or non-hex input throws here. The catch then returns the empty
                     // str1, because str1 is only set after the loop.
-                    bytes[i / 2] = byte.Parse(Convert.ToInt32(str.Substring(i, 2), 16).ToString());
+                    bytes[i / 2] = Convert.ToByte(str.Substring(i, 2), 16);
                 }
                 str1 = Encoding.Default.GetString(bytes);
             }

@@ -9,15 +9,14 @@ namespace race
         {
             InitializeComponent();
 
-            string tmp = locationandsize.ToString();
             // The argument must hold at least four comma-separated integers: left, top, width and
             // height of the area the dialog centres on. Fewer parts or non-numeric text throw
             // here.
-            string[] tmps = tmp.Split(',');
-            pleft = int.Parse(tmps[0]);
-            ptop = int.Parse(tmps[1]);
-            pWidth = int.Parse(tmps[2]);
-            pHeight = int.Parse(tmps[3]);
+            string[] locationsize = locationandsize.Split(',');
+            pleft = int.Parse(locationsize[0]);
+            ptop = int.Parse(locationsize[1]);
+            pWidth = int.Parse(locationsize[2]);
+            pHeight = int.Parse(locationsize[3]);
 
         }
 

@@ -22,8 +22,7 @@ namespace race
         public frmselevents(string locationandsize)
         {
             InitializeComponent();
-            string str = locationandsize.ToString();
-            string[] locationsize = str.Split(',');
+            string[] locationsize = locationandsize.Split(',');
             pleft = int.Parse(locationsize[0]);
             ptop = int.Parse(locationsize[1]);
             pWidth = int.Parse(locationsize[2]);
