@@ -617,7 +617,7 @@ namespace race
                     // therefore check for null rather than for "".
                     if ((CardNum == 0) || (Totallen == 0))
                         return null;
-                    byte[] daw = new byte[Totallen];
+                    byte[] reply = new byte[Totallen];
 
                  
 
@@ -627,9 +627,9 @@ namespace race
                     if (typename == "DL6940")
                     {
 
-                        Array.Copy(EPC6940, daw, Totallen);
+                        Array.Copy(EPC6940, reply, Totallen);
 
-                        string temps = ByteArrayToHexString(daw);
+                        string replyhex = ByteArrayToHexString(reply);
                         // antstr holds Ant as a 4-digit binary string, one digit per antenna. For
                         // example, Ant=5 gives "0101".
                         antstr = Convert.ToString(Ant, 2).PadLeft(4, '0');
@@ -637,15 +637,15 @@ namespace race
                         for (int CardIndex = 0; CardIndex < CardNum; CardIndex++)
                         {
                             int EPClen;
-                            EPClen = daw[m];
+                            EPClen = reply[m];
                             // Each 6940 entry is one length byte followed by that many EPC bytes.
                             // The hex offset is m*2+2 because the length byte itself takes two hex
                             // characters. Substring throws if the length byte points past
                             // Totallen.
-                            string sEPC = temps.Substring(m * 2 + 2, EPClen * 2);
+                            string sEPC = replyhex.Substring(m * 2 + 2, EPClen * 2);
                             EPCList = EPCList + sEPC + " ";
                             // The index moves past the length byte plus the EPC. For example, with
-                            // daw[m]=12, m advances by 13.
+                            // reply[m]=12, m advances by 13.
                             m = m + EPClen + 1;
                             if (sEPC.Length != EPClen * 2)
                                return EPCList;
@@ -653,8 +653,8 @@ namespace race
                     }
                     else
                     {
-                        Array.Copy(EPC6950, daw, Totallen);
-                        string temps = ByteArrayToHexString(daw);
+                        Array.Copy(EPC6950, reply, Totallen);
+                        string replyhex = ByteArrayToHexString(reply);
                         antstr = Convert.ToString(Ant, 2).PadLeft(4, '0');
                         for (int CardIndex = 0; CardIndex < CardNum; CardIndex++)
                         {
@@ -662,10 +662,10 @@ namespace race
                             int EPClen;
                             // The 6950 reply's length byte is one short of the bytes that follow
                             // it. The last byte (two hex characters) is trimmed from each entry
-                            // below. For example, with daw[m]=12, EPClen is 13, 26 hex characters
+                            // below. For example, with reply[m]=12, EPClen is 13, 26 hex characters
                             // are taken and 24 are kept.
-                            EPClen = daw[m] + 1;
-                            string temp = temps.Substring(m * 2 + 2, EPClen * 2);
+                            EPClen = reply[m] + 1;
+                            string temp = replyhex.Substring(m * 2 + 2, EPClen * 2);
                             string sEPC = temp.Substring(0, temp.Length - 2);
 
                             EPCList = EPCList + sEPC + " ";

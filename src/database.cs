@@ -17,8 +17,8 @@ namespace race
         public static bool root = false;
 
         static OdbcConnection Connection = null;
-        static OdbcCommand db = null;
-        static OdbcTransaction tan = null;
+        static OdbcCommand command = null;
+        static OdbcTransaction transaction = null;
 
         #region 打开数据连接
 
@@ -31,10 +31,10 @@ namespace race
             try
             {
                 Connection = new OdbcConnection();
-                db = new OdbcCommand();
+                command = new OdbcCommand();
                 Connection.ConnectionString = "Driver={Microsoft Access Driver (*.mdb)};DBQ=" + Application.StartupPath + "\\race.mdb;PWD=YOUR_DB_PASSWORD";
                 Connection.Open();
-                db.Connection = Connection;
+                command.Connection = Connection;
                 return true;
             }
             catch (Exception e)
@@ -71,8 +71,8 @@ namespace race
             OdbcDataReader dr = null;
             try
             {
-                db.CommandText = sqlstr;
-                dr = db.ExecuteReader();
+                command.CommandText = sqlstr;
+                dr = command.ExecuteReader();
                 return dr;
             }
             catch (Exception e)
@@ -91,12 +91,12 @@ namespace race
         {
             try
             {
-                db.CommandText = sqlstr;
-                db.Parameters.AddRange(parameters);
-                // Enlists the statement in the transaction from Transaction(); while tan is null
-                // the statement runs without one.
-                db.Transaction = tan;
-                db.ExecuteNonQuery();
+                command.CommandText = sqlstr;
+                command.Parameters.AddRange(parameters);
+                // Enlists the statement in the transaction from Transaction(); while transaction is
+                // null the statement runs without one.
+                command.Transaction = transaction;
+                command.ExecuteNonQuery();
                 return true;
             }
             catch (Exception ex)
@@ -107,7 +107,7 @@ namespace race
             finally
             {
                 // The command is shared, so its parameters must not reach the next statement.
-                db.Parameters.Clear();
+                command.Parameters.Clear();
             }
         }
 
@@ -120,7 +120,7 @@ namespace race
         {
             try
             {
-                tan = Connection.BeginTransaction();
+                transaction = Connection.BeginTransaction();
                 return true;
             }
             catch (Exception ex)
@@ -135,9 +135,9 @@ namespace race
         {
             try
             {
-                // Needs Transaction() first; otherwise tan is null, and the exception is caught
-                // and reported as false.
-                tan.Commit();
+                // Needs Transaction() first; otherwise transaction is null, and the exception is
+                // caught and reported as false.
+                transaction.Commit();
                 return true;
             }
             catch (Exception ex)
@@ -152,7 +152,7 @@ namespace race
         {
             try
             {
-                tan.Rollback();
+                transaction.Rollback();
                 return true;
             }
             catch (Exception ex)

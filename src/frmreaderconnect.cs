@@ -29,7 +29,7 @@ namespace race
         {
             this.Cursor = Cursors.WaitCursor;
 
-            bool obj = false;
+            bool done = false;
 
             // Tag "1" marks an open link. The button text and Tag change only when Connect or
             // CloseNet succeeds, so a failed attempt leaves the state as it was.
@@ -38,12 +38,12 @@ namespace race
                 // The model is stored before connecting because CloseNet later reuses
                 // DevicesModel.
                 DL6950Class.DevicesModel = comboBox1.Text;
-                obj = DL6950Class.Connect(ip1.Text, port1.Text, addr1.Text,
+                done = DL6950Class.Connect(ip1.Text, port1.Text, addr1.Text,
                        ref DL6950Class.frmcomportindex1, ref DL6950Class.fComAdr1, 
                        DL6950Class.DevicesModel,
                        ANT1_1.Checked, ANT1_2.Checked, ANT1_3.Checked, ANT1_4.Checked);
 
-                if (obj)
+                if (done)
                 {
                     // The reader's fields are locked while its link is open, so the shown values
                     // keep matching the live connection.
@@ -54,9 +54,9 @@ namespace race
             }
             else
             {
-                obj = DL6950Class.CloseNet(ref DL6950Class.frmcomportindex1, DL6950Class.DevicesModel);
+                done = DL6950Class.CloseNet(ref DL6950Class.frmcomportindex1, DL6950Class.DevicesModel);
 
-                if (obj)
+                if (done)
                 {
                     panel1.Enabled = true;
                     OpenNetPort1.Text = "connect";
@@ -72,17 +72,17 @@ namespace race
         {
             this.Cursor = Cursors.WaitCursor;
 
-            bool obj = false;
+            bool done = false;
 
             if (OpenNetPort2.Tag.ToString() != "1")
             {
                 DL6950Class.DevicesModel = comboBox1.Text;
-                obj = DL6950Class.Connect(ip2.Text, port2.Text, addr2.Text,
+                done = DL6950Class.Connect(ip2.Text, port2.Text, addr2.Text,
                     ref DL6950Class.frmcomportindex2, ref DL6950Class.fComAdr2, 
                     DL6950Class.DevicesModel,
                     ANT2_1.Checked, ANT2_2.Checked, ANT2_3.Checked, ANT2_4.Checked);
 
-                if (obj)
+                if (done)
                 {
                     panel2.Enabled = false;
                     OpenNetPort2.Text = "Disconnect";
@@ -91,9 +91,9 @@ namespace race
             }
             else
             {
-                obj = DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, DL6950Class.DevicesModel);
+                done = DL6950Class.CloseNet(ref DL6950Class.frmcomportindex2, DL6950Class.DevicesModel);
 
-                if (obj)
+                if (done)
                 {
                     panel2.Enabled = true;
                     OpenNetPort2.Text = "connect";
@@ -259,11 +259,11 @@ namespace race
                 // token of the first non-null result.
                 for (int k = 0; k < 20; k++)
                 {
-                    string bb = DL6950Class.Inventory(DL6950Class.frmcomportindex2, DL6950Class.fComAdr2, DL6950Class.DevicesModel);
+                    string tags = DL6950Class.Inventory(DL6950Class.frmcomportindex2, DL6950Class.fComAdr2, DL6950Class.DevicesModel);
 
-                    if (bb != null)
+                    if (tags != null)
                     {
-                        string[] strtmp = bb.Split(' ');
+                        string[] strtmp = tags.Split(' ');
                         startTag.Text = strtmp[0];
                         startTag.Focus();
                         startTag.SelectAll();
